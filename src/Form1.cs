@@ -1,0 +1,359 @@
+#nullable disable
+using System;
+using System.Collections;
+using System.Diagnostics;
+using System.IO;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
+
+namespace Free_Hot_Spot;
+
+public partial class Form1
+{
+    private ListViewItem _objListItem2;
+
+    public Form1()
+    {
+        Load += new EventHandler(Form1_Load6);
+        Load += new EventHandler(Form1_Load3);
+        Load += new EventHandler(Form1_Load4);
+        Load += new EventHandler(Form1_Load);
+        Load += new EventHandler(stoaftefetch);
+        Load += new EventHandler(checknet);
+        Shown += new EventHandler(Form1_Shown);
+        Shown += new EventHandler(Form1_Shown1);
+        InitializeComponent();
+    }
+
+    public ListViewItem objListItem2
+    {
+        get => _objListItem2;
+
+        set => _objListItem2 = value;
+    }
+
+    private void Form1_Load6(object sender, EventArgs e)
+    {
+        Interaction.Shell("CMD.exe /C netsh wlan set hostednetwork mode=allow", AppWinStyle.Hide);
+        Application.DoEvents();
+    }
+
+    private void Form1_Load3(object sender, EventArgs e)
+    {
+        Interaction.Shell("CMD.exe /C netsh wlan start hosted network", AppWinStyle.Hide);
+        Application.DoEvents();
+    }
+
+    private void Form1_Load4(object sender, EventArgs e)
+    {
+        var WINSTA = new Process();
+        string cmd = "netsh";
+        string arg1 = "wlan show drivers";
+        WINSTA.StartInfo.UseShellExecute = false;
+        WINSTA.StartInfo.RedirectStandardOutput = true;
+        WINSTA.StartInfo.RedirectStandardError = true;
+        WINSTA.StartInfo.CreateNoWindow = true;
+        WINSTA.StartInfo.FileName = cmd;
+        WINSTA.StartInfo.Arguments = arg1;
+        WINSTA.Start();
+        string Output = WINSTA.StandardOutput.ReadToEnd();
+        if (Output.Contains("Hosted network supported  : Yes"))
+        {
+            Label1.ForeColor = System.Drawing.Color.Green;
+        }
+
+        if (Output.Contains("Hosted network supported  : Yes"))
+        {
+            Label1.Text = " Yes";
+        }
+        else
+        {
+            Label1.Text = " No";
+        }
+
+        if (Output.Contains("Hosted network supported  : No"))
+        {
+            Interaction.MsgBox("Your Wi-Fi adapter is not supported for Wi-Fi Hot Spot. Check Help");
+        }
+    }
+
+    private void Form1_Load(object sender, EventArgs e)
+    {
+        object objManage = RuntimeHelpers.GetObjectValue(Interaction.CreateObject("HNetCfg.HNetShare.1"));
+        object connections = RuntimeHelpers.GetObjectValue(NewLateBinding.LateGet(objManage, null, "EnumEveryConnection", new object[] { }, null, null, null));
+        foreach (object objTemp1 in (IEnumerable)connections)
+        {
+            var objTemp = RuntimeHelpers.GetObjectValue(objTemp1);
+            object[] argsObj = new object[] { objTemp };
+            bool[] argObj = new bool[] { true };
+            object tempConnection = NewLateBinding.LateGet(objManage, null, "INetSharingConfigurationForINetConnection", argsObj, null, null, argObj);
+            if (argObj[0])
+            {
+                objTemp = RuntimeHelpers.GetObjectValue(argsObj[0]);
+            }
+
+            RuntimeHelpers.GetObjectValue(tempConnection);
+            object[] argsThis = new object[] { objTemp };
+            bool[] argThis = new bool[] { true };
+            object objTemp2 = NewLateBinding.LateGet(objManage, null, "NetConnectionProps", argsThis, null, null, argThis);
+            if (argThis[0])
+            {
+                objTemp = RuntimeHelpers.GetObjectValue(argsThis[0]);
+            }
+
+            object connectionProps = RuntimeHelpers.GetObjectValue(objTemp2);
+            if (Conversions.ToBoolean(Operators.OrObject(NewLateBinding.LateGet(NewLateBinding.LateGet(connectionProps, null, "devicename", new object[] { }, null, null, null), null, "contains", new object[] { "Hosted Network" }, null, null, null), NewLateBinding.LateGet(NewLateBinding.LateGet(connectionProps, null, "devicename", new object[] { }, null, null, null), null, "contains", new object[] { "Microsoft Virtual WiFi Miniport Adapter" }, null, null, null))))
+            {
+                TextBox3.Text = Conversions.ToString(NewLateBinding.LateGet(connectionProps, null, "name", new object[] { }, null, null, null));
+            }
+
+            if (Conversions.ToBoolean(Operators.AndObject(Operators.CompareObjectEqual(NewLateBinding.LateGet(connectionProps, null, "Status", new object[] { }, null, null, null), 2, false), Operators.NotObject(NewLateBinding.LateGet(NewLateBinding.LateGet(connectionProps, null, "devicename", new object[] { }, null, null, null), null, "contains", new object[] { "Virtual" }, null, null, null)))))
+            {
+                ComboBox1.Items.Add(RuntimeHelpers.GetObjectValue(NewLateBinding.LateGet(connectionProps, null, "name", new object[] { }, null, null, null)));
+            }
+        }
+
+        Application.DoEvents();
+    }
+
+    private void stoaftefetch(object sender, EventArgs e)
+    {
+        Interaction.Shell("netsh wlan stop hosted network", AppWinStyle.Hide);
+    }
+
+    private void checknet(object sender, EventArgs e)
+    {
+        var sender1 = new System.Net.NetworkInformation.Ping();
+        sender1.PingCompleted += pingCompleted;
+        sender1.SendAsync("www.google.com", null);
+    }
+
+    private void Form1_Shown(object sender, EventArgs e)
+    {
+        if (Operators.CompareString(TextBox3.Text, "", false) == 0 & Operators.CompareString(Label1.Text, " Yes", false) == 0)
+        {
+            MessageBox.Show("Close and restart the application. If problem persist Click on help for troubleshooting steps ", "Error Code error0x0019", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, 0, "");
+        }
+    }
+
+    private void Form1_Shown1(object sender, EventArgs e)
+    {
+        try
+        {
+            var objReader = new StreamReader("c:\\ssid.ini");
+            string s = objReader.ReadLine();
+            TextBox1.Text = s;
+            s = objReader.ReadLine();
+            TextBox2.Text = s;
+            objReader.Close();
+        }
+        catch (Exception ex)
+        {
+            ProjectData.SetProjectError(ex);
+            ProjectData.ClearProjectError();
+        }
+    }
+
+    private void Button1_Click(object sender, EventArgs e)
+    {
+        if (TextBox2.Text.Length <= 7)
+        {
+            MessageBox.Show("please use minimum 8 and maximum 14 characters for password");
+        }
+
+        if (TextBox1.Text.Length <= 3)
+        {
+            MessageBox.Show("please use minimum 4 and maximum 16 characters for SSID (Wi-Fi name)");
+        }
+
+        if (Operators.CompareString(Label5.Text, "tokatoka", false) == 0)
+        {
+            MessageBox.Show("Please select a network connection to share");
+        }
+        else
+        {
+            Interaction.Shell("netsh wlan Set hostednetwork mode=allow ssid=\"" + TextBox1.Text.Replace("\"", "") + "\" key=\"" + TextBox2.Text.Replace("\"", "") + "\" ", AppWinStyle.Hide);
+            Interaction.Shell("CMD.exe /C netsh wlan start hosted network", AppWinStyle.Hide);
+        }
+
+        Application.DoEvents();
+        EnableDisableICS(" + Label5.Text + ", " + TextBox3.Text + ", true);
+        Application.DoEvents();
+        var WINSTA = new Process();
+        string cmd = "netsh";
+        string arg1 = "interface ip show addresses \"" + TextBox3.Text + "\"";
+        WINSTA.StartInfo.UseShellExecute = false;
+        WINSTA.StartInfo.RedirectStandardOutput = true;
+        WINSTA.StartInfo.RedirectStandardError = true;
+        WINSTA.StartInfo.CreateNoWindow = true;
+        WINSTA.StartInfo.FileName = cmd;
+        WINSTA.StartInfo.Arguments = arg1;
+        WINSTA.Start();
+        string Output = WINSTA.StandardOutput.ReadToEnd();
+        if (Output.Contains("DHCP enabled:                         Yes"))
+        {
+            Interaction.Shell(@"CMD.exe /C netsh interface ip set address name=""" + TextBox3.Text.Replace("\"", "") + @""" static 192.168.137.1 255.255.255.0 192.168.137.0", AppWinStyle.Hide);
+        }
+
+        Application.DoEvents();
+        var objWrite = new StreamWriter(@"c:\ssid.ini", false);
+        objWrite.WriteLine(TextBox1.Text);
+        objWrite.WriteLine(TextBox2.Text);
+        objWrite.Close();
+    }
+
+    private object EnableDisableICS(string sPublicConnectionName, string sPrivateConnectionName, bool bEnable)
+    {
+        object objManage = RuntimeHelpers.GetObjectValue(Interaction.CreateObject("HNetCfg.HNetShare.1"));
+        object connections = RuntimeHelpers.GetObjectValue(NewLateBinding.LateGet(objManage, null, "EnumEveryConnection", new object[] { }, null, null, null));
+        foreach (object objTemp1 in (IEnumerable)connections)
+        {
+            var objTemp = RuntimeHelpers.GetObjectValue(objTemp1);
+            object[] argsObj = new object[] { objTemp };
+            bool[] argObj = new bool[] { true };
+            object tempConnection = NewLateBinding.LateGet(objManage, null, "INetSharingConfigurationForINetConnection", argsObj, null, null, argObj);
+            if (argObj[0])
+            {
+                objTemp = RuntimeHelpers.GetObjectValue(argsObj[0]);
+            }
+
+            var tempConnection2 = RuntimeHelpers.GetObjectValue(tempConnection);
+            object[] argsThis = new object[] { objTemp };
+            bool[] argThis = new bool[] { true };
+            object objTemp2 = NewLateBinding.LateGet(objManage, null, "NetConnectionProps", argsThis, null, null, argThis);
+            if (argThis[0])
+            {
+                objTemp = RuntimeHelpers.GetObjectValue(argsThis[0]);
+            }
+
+            object connectionProps = RuntimeHelpers.GetObjectValue(objTemp2);
+            sPrivateConnectionName = TextBox3.Text;
+            if (Operators.ConditionalCompareObjectEqual(NewLateBinding.LateGet(connectionProps, null, "name", new object[] { }, null, null, null), sPrivateConnectionName, false))
+            {
+                if (bEnable)
+                {
+                    NewLateBinding.LateCall(tempConnection2, null, "EnableSharing", new object[] { 1 }, null, null, null, true);
+                }
+                else
+                {
+                    NewLateBinding.LateCall(tempConnection2, null, "DisableSharing", new object[] { }, null, null, null, true);
+                }
+            }
+        }
+
+        connections = RuntimeHelpers.GetObjectValue(NewLateBinding.LateGet(objManage, null, "EnumEveryConnection", new object[] { }, null, null, null));
+        foreach (object objTemp1 in (IEnumerable)connections)
+        {
+            var objTemp = RuntimeHelpers.GetObjectValue(objTemp1);
+            object[] argsObj = new object[] { objTemp };
+            bool[] argObj = new bool[] { true };
+            object tempConnection = NewLateBinding.LateGet(objManage, null, "INetSharingConfigurationForINetConnection", argsObj, null, null, argObj);
+            if (argObj[0])
+            {
+                objTemp = RuntimeHelpers.GetObjectValue(argsObj[0]);
+            }
+
+            var tempConnection2 = RuntimeHelpers.GetObjectValue(tempConnection);
+            object[] argsThis = new object[] { objTemp };
+            bool[] argThis = new bool[] { true };
+            object objTemp2 = NewLateBinding.LateGet(objManage, null, "NetConnectionProps", argsThis, null, null, argThis);
+            if (argThis[0])
+            {
+                objTemp = RuntimeHelpers.GetObjectValue(argsThis[0]);
+            }
+
+            object connectionProps = RuntimeHelpers.GetObjectValue(objTemp2);
+            sPublicConnectionName = Label5.Text;
+            if (Operators.ConditionalCompareObjectEqual(NewLateBinding.LateGet(connectionProps, null, "name", new object[] { }, null, null, null), sPublicConnectionName, false))
+            {
+                if (bEnable)
+                {
+                    NewLateBinding.LateCall(tempConnection2, null, "EnableSharing", new object[] { 0 }, null, null, null, true);
+                }
+                else
+                {
+                    NewLateBinding.LateCall(tempConnection2, null, "DisableSharing", new object[] { }, null, null, null, true);
+                }
+            }
+        }
+
+        return null;
+    }
+
+    private void Button2_Click(object sender, EventArgs e)
+    {
+        Interaction.Shell("netsh wlan Stop hosted network", AppWinStyle.Hide);
+        Interaction.MsgBox("WiFi Hotspot stopped");
+        object objManage = RuntimeHelpers.GetObjectValue(Interaction.CreateObject("HNetCfg.HNetShare.1"));
+        object connections = RuntimeHelpers.GetObjectValue(NewLateBinding.LateGet(objManage, null, "EnumEveryConnection", new object[] { }, null, null, null));
+        foreach (object objTemp1 in (IEnumerable)connections)
+        {
+            var objTemp = RuntimeHelpers.GetObjectValue(objTemp1);
+            object[] argsObj = new object[] { objTemp };
+            bool[] argObj = new bool[] { true };
+            object tempConnection = NewLateBinding.LateGet(objManage, null, "INetSharingConfigurationForINetConnection", argsObj, null, null, argObj);
+            if (argObj[0])
+            {
+                objTemp = RuntimeHelpers.GetObjectValue(argsObj[0]);
+            }
+
+            RuntimeHelpers.GetObjectValue(tempConnection);
+            object[] argsThis = new object[] { objTemp };
+            bool[] argThis = new bool[] { true };
+            object objTemp2 = NewLateBinding.LateGet(objManage, null, "NetConnectionProps", argsThis, null, null, argThis);
+            if (argThis[0])
+            {
+                objTemp = RuntimeHelpers.GetObjectValue(argsThis[0]);
+            }
+
+            RuntimeHelpers.GetObjectValue(objTemp2);
+            object[] argsObj1 = new object[] { objTemp };
+            bool[] argObj1 = new bool[] { true };
+            object tempConnection1 = NewLateBinding.LateGet(objManage, null, "INetSharingConfigurationForINetConnection", argsObj1, null, null, argObj1);
+            if (argObj1[0])
+            {
+                objTemp = RuntimeHelpers.GetObjectValue(argsObj1[0]);
+            }
+
+            object tempConnection2 = RuntimeHelpers.GetObjectValue(tempConnection1);
+            if (Operators.ConditionalCompareObjectEqual(NewLateBinding.LateGet(tempConnection2, null, "SharingEnabled", new object[] { }, null, null, null), true, false))
+            {
+                NewLateBinding.LateCall(tempConnection2, null, "DisableSharing", new object[] { }, null, null, null, true);
+            }
+        }
+    }
+
+    private void pingCompleted(object sender, System.Net.NetworkInformation.PingCompletedEventArgs e)
+    {
+        var val = System.Net.NetworkInformation.IPStatus.Success;
+        try
+        {
+            if (e.Reply.Status == val)
+            {
+                Label4.Text = "Yes";
+            }
+        }
+        catch (Exception ex)
+        {
+            ProjectData.SetProjectError(ex);
+            Label4.ForeColor = System.Drawing.Color.Red;
+            Label4.Text = "No";
+            ProjectData.ClearProjectError();
+        }
+    }
+
+    private void ComboBox1_SelectedIndexChanged(object sender, EventArgs e)
+    {
+        if (ComboBox1.SelectedIndex > -1)
+        {
+            Label5.Text = Conversions.ToString(ComboBox1.SelectedItem);
+        }
+    }
+
+    private void Button3_Click(object sender, EventArgs e)
+    {
+        Process.Start("https://www.paypal.com/cgi-bin/webscr?cmd=_s-xclick&hosted_button_id=YOUR_BUTTON_ID");
+    }
+}
