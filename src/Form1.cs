@@ -127,7 +127,17 @@ public partial class Form1
     {
         var sender1 = new System.Net.NetworkInformation.Ping();
         sender1.PingCompleted += pingCompleted;
-        sender1.SendAsync("www.google.com", null);
+        try
+        {
+            sender1.SendAsync("www.google.com", null);
+        }
+        catch (Exception ex)
+        {
+            ProjectData.SetProjectError(ex);
+            Label4.ForeColor = System.Drawing.Color.Red;
+            Label4.Text = "No";
+            ProjectData.ClearProjectError();
+        }
     }
 
     private void Form1_Shown(object sender, EventArgs e)
