@@ -17,6 +17,7 @@ namespace Free_Hot_Spot.Tests;
 public abstract class Window : IDisposable
 {
     private static readonly string Stubs = Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../../../stubs/"));
+    private static readonly string Own = System.Diagnostics.Process.GetCurrentProcess().Id.ToString();
     protected readonly string State = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
     protected readonly List<string> Messages = new();
     private readonly System.Windows.Forms.Timer closer = new() { Interval = 100 };
@@ -53,7 +54,7 @@ public abstract class Window : IDisposable
         return form;
     }
 
-    // Pumps the window's events until done holds, and until the netsh runs it started have ended.
+    // Pumps the window's events until done holds, and until the stand-ins it started have ended.
     protected static void WaitFor(Func<bool> done)
     {
         var deadline = DateTime.Now.AddSeconds(20);
@@ -65,11 +66,13 @@ public abstract class Window : IDisposable
         }
     }
 
+    // Any child process, from its fork on, that hasn't ended (Z: ended, not yet reaped).
     private static bool StandInsRunning() => Directory.GetDirectories("/proc").Any(process =>
     {
         try
         {
-            return File.ReadAllText(process + "/cmdline").Contains(Stubs);
+            var fields = File.ReadAllText(process + "/stat").Split(')').Last().Split(' ');
+            return fields[2] == Own && fields[1] != "Z";
         }
         catch (Exception)
         {
