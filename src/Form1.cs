@@ -42,7 +42,7 @@ public partial class Form1
 
     private void Form1_Load3(object sender, EventArgs e)
     {
-        Interaction.Shell("CMD.exe /C netsh wlan start hosted network", AppWinStyle.Hide);
+        Interaction.Shell("CMD.exe /C netsh wlan start hostednetwork", AppWinStyle.Hide);
         Application.DoEvents();
     }
 
@@ -120,7 +120,7 @@ public partial class Form1
 
     private void stoaftefetch(object sender, EventArgs e)
     {
-        Interaction.Shell("netsh wlan stop hosted network", AppWinStyle.Hide);
+        Interaction.Shell("netsh wlan stop hostednetwork", AppWinStyle.Hide);
     }
 
     private void checknet(object sender, EventArgs e)
@@ -185,7 +185,7 @@ public partial class Form1
         else
         {
             Interaction.Shell("netsh wlan Set hostednetwork mode=allow ssid=\"" + TextBox1.Text.Replace("\"", "") + "\" key=\"" + TextBox2.Text.Replace("\"", "") + "\" ", AppWinStyle.Hide);
-            Interaction.Shell("CMD.exe /C netsh wlan start hosted network", AppWinStyle.Hide);
+            Interaction.Shell("CMD.exe /C netsh wlan start hostednetwork", AppWinStyle.Hide);
         }
 
         Application.DoEvents();
@@ -294,7 +294,7 @@ public partial class Form1
 
     private void Button2_Click(object sender, EventArgs e)
     {
-        Interaction.Shell("netsh wlan Stop hosted network", AppWinStyle.Hide);
+        Interaction.Shell("netsh wlan Stop hostednetwork", AppWinStyle.Hide);
         Interaction.MsgBox("WiFi Hotspot stopped");
         object objManage = RuntimeHelpers.GetObjectValue(Interaction.CreateObject("HNetCfg.HNetShare.1"));
         object connections = RuntimeHelpers.GetObjectValue(NewLateBinding.LateGet(objManage, null, "EnumEveryConnection", new object[] { }, null, null, null));
