@@ -171,11 +171,13 @@ public partial class Form1
         if (TextBox2.Text.Length <= 7)
         {
             MessageBox.Show("please use minimum 8 and maximum 14 characters for password");
+            return;
         }
 
         if (TextBox1.Text.Length <= 3)
         {
             MessageBox.Show("please use minimum 4 and maximum 16 characters for SSID (Wi-Fi name)");
+            return;
         }
 
         if (Operators.CompareString(Label5.Text, "tokatoka", false) == 0)

@@ -90,22 +90,21 @@ public class JobsTests : Window
         Assert.Empty(Messages);
     }
 
-    [Fact]
-    public void StartWithShortNameAndPasswordAndNoConnectionComplains()
+    [Theory]
+    [InlineData("MyHotSpot", "1234567", 0, "please use minimum 8 and maximum 14 characters for password")]
+    [InlineData("abc", "password1", 0, "please use minimum 4 and maximum 16 characters for SSID (Wi-Fi name)")]
+    [InlineData("MyHotSpot", "password1", -1, "Please select a network connection to share")]
+    public void StartWithShortNameOrPasswordOrNoConnectionComplainsAndSetsNothing(string name, string password, int connection, string complaint)
     {
         var form = Open();
-        form.TextBox1.Text = "abc";
-        form.TextBox2.Text = "1234567";
+        form.TextBox1.Text = name;
+        form.TextBox2.Text = password;
+        form.ComboBox1.SelectedIndex = connection;
 
         form.Button1.PerformClick();
         WaitFor(() => true);
 
-        Assert.Equal(new[]
-        {
-            "please use minimum 8 and maximum 14 characters for password",
-            "please use minimum 4 and maximum 16 characters for SSID (Wi-Fi name)",
-            "Please select a network connection to share",
-        }, Messages);
+        Assert.Equal(new[] { complaint }, Messages);
         Assert.Null(Netsh("ssid"));
     }
 
