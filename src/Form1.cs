@@ -48,7 +48,7 @@ public partial class Form1
 
     private void Form1_Load4(object sender, EventArgs e)
     {
-        var WINSTA = new Process();
+        using var WINSTA = new Process();
         string cmd = "netsh";
         string arg1 = "wlan show drivers";
         WINSTA.StartInfo.UseShellExecute = false;
@@ -59,6 +59,7 @@ public partial class Form1
         WINSTA.StartInfo.Arguments = arg1;
         WINSTA.Start();
         string Output = WINSTA.StandardOutput.ReadToEnd();
+        WINSTA.WaitForExit();
         if (Output.Contains("Hosted network supported  : Yes"))
         {
             Label1.ForeColor = System.Drawing.Color.Green;
@@ -136,6 +137,7 @@ public partial class Form1
             ProjectData.SetProjectError(ex);
             Label4.ForeColor = System.Drawing.Color.Red;
             Label4.Text = "No";
+            sender1.Dispose();
             ProjectData.ClearProjectError();
         }
     }
@@ -193,7 +195,7 @@ public partial class Form1
         Application.DoEvents();
         EnableDisableICS(" + Label5.Text + ", " + TextBox3.Text + ", true);
         Application.DoEvents();
-        var WINSTA = new Process();
+        using var WINSTA = new Process();
         string cmd = "netsh";
         string arg1 = "interface ip show addresses \"" + TextBox3.Text + "\"";
         WINSTA.StartInfo.UseShellExecute = false;
@@ -204,6 +206,7 @@ public partial class Form1
         WINSTA.StartInfo.Arguments = arg1;
         WINSTA.Start();
         string Output = WINSTA.StandardOutput.ReadToEnd();
+        WINSTA.WaitForExit();
         if (Output.Contains("DHCP enabled:                         Yes"))
         {
             Interaction.Shell(@"CMD.exe /C netsh interface ip set address name=""" + TextBox3.Text.Replace("\"", "") + @""" static 192.168.137.1 255.255.255.0 192.168.137.0", AppWinStyle.Hide);
@@ -354,6 +357,8 @@ public partial class Form1
             Label4.Text = "No";
             ProjectData.ClearProjectError();
         }
+
+        ((System.Net.NetworkInformation.Ping)sender).Dispose();
     }
 
     private void ComboBox1_SelectedIndexChanged(object sender, EventArgs e)
