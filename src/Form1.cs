@@ -16,14 +16,14 @@ public partial class Form1
 
     public Form1()
     {
-        Load += new EventHandler(Form1_Load6);
-        Load += new EventHandler(Form1_Load3);
-        Load += new EventHandler(Form1_Load4);
+        Load += new EventHandler(AllowHostedNetwork);
+        Load += new EventHandler(StartHostedNetwork);
+        Load += new EventHandler(CheckHostedNetworkSupport);
         Load += new EventHandler(Form1_Load);
-        Load += new EventHandler(stoaftefetch);
+        Load += new EventHandler(StopHostedNetwork);
         Load += new EventHandler(checknet);
         Shown += new EventHandler(Form1_Shown);
-        Shown += new EventHandler(Form1_Shown1);
+        Shown += new EventHandler(LoadSavedSsid);
         InitializeComponent();
     }
 
@@ -34,19 +34,19 @@ public partial class Form1
         set => _objListItem2 = value;
     }
 
-    private void Form1_Load6(object sender, EventArgs e)
+    private void AllowHostedNetwork(object sender, EventArgs e)
     {
         Interaction.Shell("CMD.exe /C netsh wlan set hostednetwork mode=allow", AppWinStyle.Hide);
         Application.DoEvents();
     }
 
-    private void Form1_Load3(object sender, EventArgs e)
+    private void StartHostedNetwork(object sender, EventArgs e)
     {
         Interaction.Shell("CMD.exe /C netsh wlan start hostednetwork", AppWinStyle.Hide);
         Application.DoEvents();
     }
 
-    private void Form1_Load4(object sender, EventArgs e)
+    private void CheckHostedNetworkSupport(object sender, EventArgs e)
     {
         using var WINSTA = new Process();
         string cmd = "netsh";
@@ -119,7 +119,7 @@ public partial class Form1
         Application.DoEvents();
     }
 
-    private void stoaftefetch(object sender, EventArgs e)
+    private void StopHostedNetwork(object sender, EventArgs e)
     {
         Interaction.Shell("netsh wlan stop hostednetwork", AppWinStyle.Hide);
     }
@@ -150,7 +150,7 @@ public partial class Form1
         }
     }
 
-    private void Form1_Shown1(object sender, EventArgs e)
+    private void LoadSavedSsid(object sender, EventArgs e)
     {
         try
         {
