@@ -48,18 +48,16 @@ public partial class Form1
 
     private void CheckHostedNetworkSupport(object sender, EventArgs e)
     {
-        using var WINSTA = new Process();
-        string cmd = "netsh";
-        string arg1 = "wlan show drivers";
-        WINSTA.StartInfo.UseShellExecute = false;
-        WINSTA.StartInfo.RedirectStandardOutput = true;
-        WINSTA.StartInfo.RedirectStandardError = true;
-        WINSTA.StartInfo.CreateNoWindow = true;
-        WINSTA.StartInfo.FileName = cmd;
-        WINSTA.StartInfo.Arguments = arg1;
-        WINSTA.Start();
-        string Output = WINSTA.StandardOutput.ReadToEnd();
-        WINSTA.WaitForExit();
+        using var netsh = new Process();
+        netsh.StartInfo.UseShellExecute = false;
+        netsh.StartInfo.RedirectStandardOutput = true;
+        netsh.StartInfo.RedirectStandardError = true;
+        netsh.StartInfo.CreateNoWindow = true;
+        netsh.StartInfo.FileName = "netsh";
+        netsh.StartInfo.Arguments = "wlan show drivers";
+        netsh.Start();
+        string Output = netsh.StandardOutput.ReadToEnd();
+        netsh.WaitForExit();
         if (Output.Contains("Hosted network supported  : Yes"))
         {
             Label1.ForeColor = System.Drawing.Color.Green;
@@ -195,18 +193,16 @@ public partial class Form1
         Application.DoEvents();
         EnableDisableICS(" + Label5.Text + ", " + TextBox3.Text + ", true);
         Application.DoEvents();
-        using var WINSTA = new Process();
-        string cmd = "netsh";
-        string arg1 = "interface ip show addresses \"" + TextBox3.Text + "\"";
-        WINSTA.StartInfo.UseShellExecute = false;
-        WINSTA.StartInfo.RedirectStandardOutput = true;
-        WINSTA.StartInfo.RedirectStandardError = true;
-        WINSTA.StartInfo.CreateNoWindow = true;
-        WINSTA.StartInfo.FileName = cmd;
-        WINSTA.StartInfo.Arguments = arg1;
-        WINSTA.Start();
-        string Output = WINSTA.StandardOutput.ReadToEnd();
-        WINSTA.WaitForExit();
+        using var netsh = new Process();
+        netsh.StartInfo.UseShellExecute = false;
+        netsh.StartInfo.RedirectStandardOutput = true;
+        netsh.StartInfo.RedirectStandardError = true;
+        netsh.StartInfo.CreateNoWindow = true;
+        netsh.StartInfo.FileName = "netsh";
+        netsh.StartInfo.Arguments = "interface ip show addresses \"" + TextBox3.Text + "\"";
+        netsh.Start();
+        string Output = netsh.StandardOutput.ReadToEnd();
+        netsh.WaitForExit();
         if (Output.Contains("DHCP enabled:                         Yes"))
         {
             Interaction.Shell(@"CMD.exe /C netsh interface ip set address name=""" + TextBox3.Text.Replace("\"", "") + @""" static 192.168.137.1 255.255.255.0 192.168.137.0", AppWinStyle.Hide);
