@@ -87,22 +87,20 @@ public partial class Form1
             var objTemp = RuntimeHelpers.GetObjectValue(objTemp1);
             object[] argsObj = new object[] { objTemp };
             bool[] argObj = new bool[] { true };
-            object tempConnection = NewLateBinding.LateGet(objManage, null, "INetSharingConfigurationForINetConnection", argsObj, null, null, argObj);
+            NewLateBinding.LateGet(objManage, null, "INetSharingConfigurationForINetConnection", argsObj, null, null, argObj);
             if (argObj[0])
             {
                 objTemp = RuntimeHelpers.GetObjectValue(argsObj[0]);
             }
 
-            RuntimeHelpers.GetObjectValue(tempConnection);
             object[] argsThis = new object[] { objTemp };
             bool[] argThis = new bool[] { true };
-            object objTemp2 = NewLateBinding.LateGet(objManage, null, "NetConnectionProps", argsThis, null, null, argThis);
+            object connectionProps = NewLateBinding.LateGet(objManage, null, "NetConnectionProps", argsThis, null, null, argThis);
             if (argThis[0])
             {
                 objTemp = RuntimeHelpers.GetObjectValue(argsThis[0]);
             }
 
-            object connectionProps = RuntimeHelpers.GetObjectValue(objTemp2);
             if (Conversions.ToBoolean(Operators.OrObject(NewLateBinding.LateGet(NewLateBinding.LateGet(connectionProps, null, "devicename", new object[] { }, null, null, null), null, "contains", new object[] { "Hosted Network" }, null, null, null), NewLateBinding.LateGet(NewLateBinding.LateGet(connectionProps, null, "devicename", new object[] { }, null, null, null), null, "contains", new object[] { "Microsoft Virtual WiFi Miniport Adapter" }, null, null, null))))
             {
                 TextBox3.Text = Conversions.ToString(NewLateBinding.LateGet(connectionProps, null, "name", new object[] { }, null, null, null));
@@ -230,26 +228,24 @@ public partial class Form1
                 objTemp = RuntimeHelpers.GetObjectValue(argsObj[0]);
             }
 
-            var tempConnection2 = RuntimeHelpers.GetObjectValue(tempConnection);
             object[] argsThis = new object[] { objTemp };
             bool[] argThis = new bool[] { true };
-            object objTemp2 = NewLateBinding.LateGet(objManage, null, "NetConnectionProps", argsThis, null, null, argThis);
+            object connectionProps = NewLateBinding.LateGet(objManage, null, "NetConnectionProps", argsThis, null, null, argThis);
             if (argThis[0])
             {
                 objTemp = RuntimeHelpers.GetObjectValue(argsThis[0]);
             }
 
-            object connectionProps = RuntimeHelpers.GetObjectValue(objTemp2);
             sPrivateConnectionName = TextBox3.Text;
             if (Operators.ConditionalCompareObjectEqual(NewLateBinding.LateGet(connectionProps, null, "name", new object[] { }, null, null, null), sPrivateConnectionName, false))
             {
                 if (bEnable)
                 {
-                    NewLateBinding.LateCall(tempConnection2, null, "EnableSharing", new object[] { 1 }, null, null, null, true);
+                    NewLateBinding.LateCall(tempConnection, null, "EnableSharing", new object[] { 1 }, null, null, null, true);
                 }
                 else
                 {
-                    NewLateBinding.LateCall(tempConnection2, null, "DisableSharing", new object[] { }, null, null, null, true);
+                    NewLateBinding.LateCall(tempConnection, null, "DisableSharing", new object[] { }, null, null, null, true);
                 }
             }
         }
@@ -266,26 +262,24 @@ public partial class Form1
                 objTemp = RuntimeHelpers.GetObjectValue(argsObj[0]);
             }
 
-            var tempConnection2 = RuntimeHelpers.GetObjectValue(tempConnection);
             object[] argsThis = new object[] { objTemp };
             bool[] argThis = new bool[] { true };
-            object objTemp2 = NewLateBinding.LateGet(objManage, null, "NetConnectionProps", argsThis, null, null, argThis);
+            object connectionProps = NewLateBinding.LateGet(objManage, null, "NetConnectionProps", argsThis, null, null, argThis);
             if (argThis[0])
             {
                 objTemp = RuntimeHelpers.GetObjectValue(argsThis[0]);
             }
 
-            object connectionProps = RuntimeHelpers.GetObjectValue(objTemp2);
             sPublicConnectionName = Label5.Text;
             if (Operators.ConditionalCompareObjectEqual(NewLateBinding.LateGet(connectionProps, null, "name", new object[] { }, null, null, null), sPublicConnectionName, false))
             {
                 if (bEnable)
                 {
-                    NewLateBinding.LateCall(tempConnection2, null, "EnableSharing", new object[] { 0 }, null, null, null, true);
+                    NewLateBinding.LateCall(tempConnection, null, "EnableSharing", new object[] { 0 }, null, null, null, true);
                 }
                 else
                 {
-                    NewLateBinding.LateCall(tempConnection2, null, "DisableSharing", new object[] { }, null, null, null, true);
+                    NewLateBinding.LateCall(tempConnection, null, "DisableSharing", new object[] { }, null, null, null, true);
                 }
             }
         }
@@ -304,34 +298,31 @@ public partial class Form1
             var objTemp = RuntimeHelpers.GetObjectValue(objTemp1);
             object[] argsObj = new object[] { objTemp };
             bool[] argObj = new bool[] { true };
-            object tempConnection = NewLateBinding.LateGet(objManage, null, "INetSharingConfigurationForINetConnection", argsObj, null, null, argObj);
+            NewLateBinding.LateGet(objManage, null, "INetSharingConfigurationForINetConnection", argsObj, null, null, argObj);
             if (argObj[0])
             {
                 objTemp = RuntimeHelpers.GetObjectValue(argsObj[0]);
             }
 
-            RuntimeHelpers.GetObjectValue(tempConnection);
             object[] argsThis = new object[] { objTemp };
             bool[] argThis = new bool[] { true };
-            object objTemp2 = NewLateBinding.LateGet(objManage, null, "NetConnectionProps", argsThis, null, null, argThis);
+            NewLateBinding.LateGet(objManage, null, "NetConnectionProps", argsThis, null, null, argThis);
             if (argThis[0])
             {
                 objTemp = RuntimeHelpers.GetObjectValue(argsThis[0]);
             }
 
-            RuntimeHelpers.GetObjectValue(objTemp2);
             object[] argsObj1 = new object[] { objTemp };
             bool[] argObj1 = new bool[] { true };
-            object tempConnection1 = NewLateBinding.LateGet(objManage, null, "INetSharingConfigurationForINetConnection", argsObj1, null, null, argObj1);
+            object tempConnection = NewLateBinding.LateGet(objManage, null, "INetSharingConfigurationForINetConnection", argsObj1, null, null, argObj1);
             if (argObj1[0])
             {
                 objTemp = RuntimeHelpers.GetObjectValue(argsObj1[0]);
             }
 
-            object tempConnection2 = RuntimeHelpers.GetObjectValue(tempConnection1);
-            if (Operators.ConditionalCompareObjectEqual(NewLateBinding.LateGet(tempConnection2, null, "SharingEnabled", new object[] { }, null, null, null), true, false))
+            if (Operators.ConditionalCompareObjectEqual(NewLateBinding.LateGet(tempConnection, null, "SharingEnabled", new object[] { }, null, null, null), true, false))
             {
-                NewLateBinding.LateCall(tempConnection2, null, "DisableSharing", new object[] { }, null, null, null, true);
+                NewLateBinding.LateCall(tempConnection, null, "DisableSharing", new object[] { }, null, null, null, true);
             }
         }
     }
