@@ -189,7 +189,7 @@ public partial class Form1
         }
 
         Application.DoEvents();
-        EnableDisableICS(" + Label5.Text + ", " + TextBox3.Text + ", true);
+        EnableDisableICS(Label5.Text, TextBox3.Text, true);
         Application.DoEvents();
         using var netsh = new Process();
         netsh.StartInfo.UseShellExecute = false;
